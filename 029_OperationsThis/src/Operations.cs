@@ -1,0 +1,52 @@
+using System;
+
+namespace OperationsThis
+{
+    class Operations
+    {
+        private int a;
+        private int b;
+        private bool c;
+        
+        public void Method()
+        {
+            // Expected value for the last two comparison checks.
+            bool check = true;
+            // Chained assignment stores 4 in b, then the same value in a.
+            a = b = 4;
+            Console.WriteLine(this.a);
+            if(a != 4)
+                Environment.Exit(-1);
+            
+            
+            this.a = a + b;
+            Console.WriteLine(this.a);
+            if(a != 7)
+                Environment.Exit(-1);
+            
+            c = a < b;
+            Console.WriteLine(c);
+            if (c != false)
+                Environment.Exit(-1);
+            
+            c = (a != b);
+            Console.WriteLine(c);
+            if (c != check)
+                Environment.Exit(-1);
+            
+            this.c = (a > b && a != b);
+            Console.WriteLine(c);
+            if (c != check)
+                Environment.Exit(-1);
+        }
+        
+        /// <summary>
+        /// Any mismatch ends the process with exit code -1, and finishing Method returns 0.
+        /// </summary>
+        static void Main(string[] args)
+        {
+            Operations test = new Operations();
+            test.Method();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+internal class ParamLocal {
+    public static string Write(string s) {
+        return s;
+    }
+    /// <summary>
+    /// Integer arguments bind here by implicit conversion to double.
+    /// </summary>
+    public static double Write(double d) {
+        return d;
+    }
+}
