@@ -1,0 +1,116 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class ProgramsTests
+{
+    // Runs a built part as a process in an empty temporary folder; returns exit code, stdout, stderr and the folder.
+    static (int Code, string Out, string Err, string Folder) Run(string part, string args)
+    {
+        var bin = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+        var root = bin;
+        while (!File.Exists(Path.Combine(root.FullName, "Programs.slnx")))
+            root = root.Parent;
+        var dll = Path.Combine(root.FullName, part, "bin", bin.Parent.Name, bin.Name, part + ".dll");
+        var folder = Directory.CreateTempSubdirectory(part).FullName;
+        var start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + args)
+        {
+            WorkingDirectory = folder,
+            RedirectStandardOutput = true,
+            RedirectStandardError = true,
+        };
+        using var process = Process.Start(start);
+        var error = process.StandardError.ReadToEndAsync();
+        var output = process.StandardOutput.ReadToEnd();
+        process.WaitForExit();
+        return (process.ExitCode, output.Replace("\r\n", "\n"), error.Result, folder);
+    }
+
+    // Expected text starting with ^ is a pattern (timings, random picks); any other is the exact output.
+    [Theory]
+    [InlineData("002_TestingDynamics", "5 False\n")]
+    [InlineData("007_TestStat3", "")]
+    [InlineData("008_TestStat2", "")]
+    [InlineData("010_TreeModsParser", "")]
+    [InlineData("012_part", "")]
+    [InlineData("013_part", "2\n2\n60\n2\n2\n22\nClassAttribute\n3.3\n22\nFalse\n24\n24\nHello\nHello\nTrue\nTrue\n7.9\n7.9\nClassAttribute\nClassAttribute\nP\nP\n")]
+    [InlineData("015_SYSALINVarCustomStack2", "4321\n4\n3\n2\n1\nSuccessful!!\n")]
+    [InlineData("018_part", "2.2\n2.2\n1.5\n1.5\n2.2\n2.2\n1.5\n1.5\n")]
+    [InlineData("024_part", "")]
+    [InlineData("026_SwitchStat", "")]
+    [InlineData("028_SYSALINTestAbstract", "0\n")]
+    [InlineData("031_part", "")]
+    [InlineData("035_DynamicDispatchSample", "Class A\nA::m\nSuccessfull!!\n")]
+    [InlineData("036_Calls", "Hello world\n")]
+    [InlineData("037_part", "")]
+    [InlineData("041_part", "2.2\n2.2\n1.5\n1.5\n2.2\n2.2\n1.5\n1.5\n")]
+    [InlineData("042_SYSALINSample", "2\n")]
+    [InlineData("043_GCTestAbstractSimpleInheritance", "Triangule\nSquare\n")]
+    [InlineData("044_TestIf0", "")]
+    [InlineData("045_part", "1\n1\n2.2\n2.2\n")]
+    [InlineData("047_SYSALINVarInheritance1S", "")]
+    [InlineData("048_SYSALINTestTernary", "0\n3.4\n3.4\n")]
+    [InlineData("049_SYSALINCast", "")]
+    [InlineData("050_DispatchSample", "Class A\nA::m\nSuccessfull!!\n")]
+    [InlineData("051_IfStat", "3\nTrue\n")]
+    [InlineData("052_IfStat", "")]
+    [InlineData("053_SYSALINProperty", "13\n")]
+    [InlineData("054_C", "")]
+    [InlineData("056_ArraySize", "")]
+    [InlineData("057_Tests", "Child\nChild\n")]
+    [InlineData("058_part", "")]
+    [InlineData("059_SYSALINExplicitNamespaceAndStati", "\n\n")]
+    [InlineData("061_SYSALINVarParametersAndReturn", "Successfull!!\n")]
+    [InlineData("062_IfStat", "true\nfalse\nfalse\ntrue\n")]
+    [InlineData("063_Operations", "4\n7\nFalse\nTrue\nTrue\n")]
+    [InlineData("065_MoreOperations4", "")]
+    [InlineData("067_OperationsThis", "4\n7\nFalse\nTrue\nTrue\n")]
+    [InlineData("071_OperationsThis", "4\n7\nFalse\nTrue\nTrue\n")]
+    [InlineData("073_part", "")]
+    [InlineData("074_SYSALINVarAbstractInheritance", "Child: Hello\nChild: 3\nChild: 3.6\nChild: a\nChild: SYSALIN.VarAbstractInheritance.Child\n")]
+    [InlineData("077_part", "")]
+    [InlineData("078_part", "False\nTrue\nFalse\nFalse\nTrue\nFalse\n")]
+    [InlineData("079_part", @"^System\.(ApplicationException: An application exception\.|SystemException: A system exception)\n$")]
+    [InlineData("080_Properties", "Successfull!!\n")]
+    [InlineData("082_SYSALINVarCast", "Successful!!\n")]
+    [InlineData("084_MethodDispatchSample", "A:m()\n")]
+    [InlineData("085_ClassAccess", "")]
+    [InlineData("086_SYSALINExplicitOverload", "")]
+    [InlineData("088_SYSALINExcepcion", "Try\nFinally\n")]
+    [InlineData("091_SYSALINSample", "2\n")]
+    [InlineData("094_Operations3", "")]
+    [InlineData("097_SYSALINExcepcion", "Overflow:Catch-Try thrown\nCatch-Re-throw: Catched exception\n")]
+    [InlineData("102_part", "")]
+    [InlineData("103_OperationsMethods", "\n\n\n\n")]
+    [InlineData("105_part", "")]
+    [InlineData("106_Operations", "4\n7\nFalse\nTrue\nTrue\n")]
+    [InlineData("108_SYSALINExcepcion", "Exception:Catch-Try thrown\nFinally\n")]
+    [InlineData("109_SYSALINExcepcion", "Overflow:Catch-Try thrown\nFinally\n")]
+    public void ProgramPrintsItsResult(string part, string expected)
+    {
+        var run = Run(part, "");
+        Assert.Equal(0, run.Code);
+        if (expected.StartsWith("^"))
+            Assert.Matches(expected, run.Out);
+        else
+            Assert.Equal(expected, run.Out);
+    }
+
+    [Fact]
+    public void VbGeneratorWritesItsProgramOrItsUsage()
+    {
+        var run = Run("060_vb", "3 out.vb");
+        Assert.Equal((0, ""), (run.Code, run.Out));
+        var program = File.ReadAllText(Path.Combine(run.Folder, "out.vb"));
+        Assert.Contains("class Derived0 ", program);
+        Assert.Contains("class Derived99 ", program);
+        Assert.Contains("random.Next(3)", program);
+
+        var usage = Run("060_vb", "3");
+        Assert.Equal((0, ""), (usage.Code, usage.Out));
+        Assert.Contains("Pásame", usage.Err);
+        Assert.Empty(Directory.GetFiles(usage.Folder));
+    }
+}
