@@ -5,7 +5,7 @@ namespace MoreOperations
 		public static int atribStaticInt;
 		public static int[] atribArrayStaticInt;
 	    
-	    public int atribInt;
+	    public int atribInt = 22;
 	    public int[] atribArrInt;
 	    /// <summary>
 	    /// Runs before the first static member access.

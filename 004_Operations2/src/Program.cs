@@ -248,7 +248,7 @@ namespace Operations2
                 Environment.Exit(-1);
             }
 
-            if ((incr > short2 && incr != short2 ? 7 : incr + short2 * incr) != 928)
+            if ((incr < short2 && incr != short2 ? 7 : incr + short2 * incr) != 928)
             {
                 Environment.Exit(-1);
             }

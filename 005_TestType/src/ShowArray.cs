@@ -34,7 +34,7 @@ namespace TestType {
 
 			// Only arr[1] stays null and show returns "" for it, so the text is just arr[0] with
 			// the 1 overwritten to 24 and a trailing space per element.
-			if (sb.ToString().Equals("24 2 \r\n") == false)
+			if (sb.ToString().Equals("24 2 " + Environment.NewLine) == false)
 				Environment.Exit(-1);
 
 			// Clears the buffer so the second check sees only three-level output.
@@ -55,7 +55,7 @@ namespace TestType {
 				}
 			}
 
-			if (sb.ToString().Equals("9 8 7 \r\n") == false)
+			if (sb.ToString().Equals("9 8 7 " + Environment.NewLine) == false)
 				Environment.Exit(-1);
 		}
 

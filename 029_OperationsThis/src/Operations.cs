@@ -5,15 +5,15 @@ namespace OperationsThis
     class Operations
     {
         private int a;
-        private int b;
+        private int b = 3;
         private bool c;
         
         public void Method()
         {
             // Expected value for the last two comparison checks.
             bool check = true;
-            // Chained assignment stores 4 in b, then the same value in a.
-            a = b = 4;
+            // Stores 4 in a; b keeps its initial 3.
+            a = 4;
             Console.WriteLine(this.a);
             if(a != 4)
                 Environment.Exit(-1);

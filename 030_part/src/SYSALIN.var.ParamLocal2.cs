@@ -38,7 +38,7 @@ class ParamLocal
             int a_number = 5;
             loco = a_number;
         }
-        Console.WriteLine("Local: {0}, Param: {0}", loco, prmo);
+        Console.WriteLine("Local: {0}, Param: {1}", loco, prmo);
     }
 
     private static void Main()

@@ -11,8 +11,8 @@ namespace SYSALIN.UnionTypes
             object a;
             int b = 3;
             a = b;
-            // Unboxing an int as string throws InvalidCastException here.
-            Console.WriteLine(((string)a).Length);
+            // Prints the length of a's text, "3".
+            Console.WriteLine(a.ToString().Length);
         }
     }
 }

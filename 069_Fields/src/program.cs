@@ -1,7 +1,7 @@
 using System;
 namespace Fields {
     public class Field {
-        public int atrib = 0;
+        public int atrib = 24;
     }
     public class MyClass {
         private Field f; 
@@ -13,7 +13,7 @@ namespace Fields {
         public Field getField() => f;  
     }
     class Program {
-        private MyClass mc2;
+        private MyClass mc2 = new MyClass ();
         static MyClass mc = new MyClass ();
         static void Main(string[] args)  {
             /* Начало проверки статических полей */

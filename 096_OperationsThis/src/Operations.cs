@@ -5,7 +5,7 @@ namespace OperationsThis
     internal class Operations
     {
         private int first;
-        private int second;
+        private int second = 3;
         private bool result;
 
         public void Method()

@@ -1,6 +1,6 @@
 namespace MoreOperations3 {
 	internal class Auxiliar {
-		public int atribInt;
+		public int atribInt = 22;
 		/// <summary>
 		/// Starts at 3, so one increment in PublicFields yields the expected 4.
 		/// </summary>

@@ -31,6 +31,9 @@ public class ProgramsTests
     // Expected text starting with ^ is a pattern (timings, random picks); any other is the exact output.
     [Theory]
     [InlineData("002_TestingDynamics", "5 False\n")]
+    [InlineData("003_MoreOperations", "ACERTOU!!!\nACERTOU!!!\nACERTOU!!!\n")]
+    [InlineData("004_Operations2", "")]
+    [InlineData("005_TestType", "")]
     [InlineData("007_TestStat3", "")]
     [InlineData("008_TestStat2", "")]
     [InlineData("010_TreeModsParser", "")]
@@ -41,6 +44,8 @@ public class ProgramsTests
     [InlineData("024_part", "")]
     [InlineData("026_SwitchStat", "")]
     [InlineData("028_SYSALINTestAbstract", "0\n")]
+    [InlineData("029_OperationsThis", "4\n7\nFalse\nTrue\nTrue\n")]
+    [InlineData("030_part", "Local: 2.2, Param: 0\nLocal: 2.2, Param: 0\nLocal: 1.5, Param: 0\nLocal: 5, Param: 0\n")]
     [InlineData("031_part", "")]
     [InlineData("035_DynamicDispatchSample", "Class A\nA::m\nSuccessfull!!\n")]
     [InlineData("036_Calls", "Hello world\n")]
@@ -67,6 +72,8 @@ public class ProgramsTests
     [InlineData("063_Operations", "4\n7\nFalse\nTrue\nTrue\n")]
     [InlineData("065_MoreOperations4", "")]
     [InlineData("067_OperationsThis", "4\n7\nFalse\nTrue\nTrue\n")]
+    [InlineData("068_SYSALINUnionTypes", "1\n")]
+    [InlineData("069_Fields", "")]
     [InlineData("071_OperationsThis", "4\n7\nFalse\nTrue\nTrue\n")]
     [InlineData("073_part", "")]
     [InlineData("074_SYSALINVarAbstractInheritance", "Child: Hello\nChild: 3\nChild: 3.6\nChild: a\nChild: SYSALIN.VarAbstractInheritance.Child\n")]
@@ -81,6 +88,7 @@ public class ProgramsTests
     [InlineData("088_SYSALINExcepcion", "Try\nFinally\n")]
     [InlineData("091_SYSALINSample", "2\n")]
     [InlineData("094_Operations3", "")]
+    [InlineData("096_OperationsThis", "4\n7\nFalse\nTrue\nTrue\n")]
     [InlineData("097_SYSALINExcepcion", "Overflow:Catch-Try thrown\nCatch-Re-throw: Catched exception\n")]
     [InlineData("102_part", "")]
     [InlineData("103_OperationsMethods", "\n\n\n\n")]
@@ -88,6 +96,7 @@ public class ProgramsTests
     [InlineData("106_Operations", "4\n7\nFalse\nTrue\nTrue\n")]
     [InlineData("108_SYSALINExcepcion", "Exception:Catch-Try thrown\nFinally\n")]
     [InlineData("109_SYSALINExcepcion", "Overflow:Catch-Try thrown\nFinally\n")]
+    [InlineData("111_MoreOperations3", "")]
     public void ProgramPrintsItsResult(string part, string expected)
     {
         var run = Run(part, "");
