@@ -68,5 +68,10 @@ namespace ThisBase
                 Environment.Exit(-1);
             }
         }
+
+        static void Main()
+        {
+            new Child(467).ChildMethod();
+        }
     }
 }

@@ -25,9 +25,9 @@ namespace ValueTypes
 
             if (!testValueTypes.TestValueTypeVarIntDouble(true).Equals("3"))
                 Environment.Exit(-1);
-            // The expected text is compared exactly, so a different separator or formatting fails
-            // the check.
-            if (!testValueTypes.TestValueTypeVarIntDouble(false).Equals("7,9"))
+            // The value is formatted with the invariant culture, so the separator is a dot on any
+            // machine.
+            if (!testValueTypes.TestValueTypeVarIntDouble(false).Equals("7.9"))
                 Environment.Exit(-1);
         }                 
     }

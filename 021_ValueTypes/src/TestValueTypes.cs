@@ -19,9 +19,9 @@ namespace ValueTypes
         System.Environment.Exit(-1);
       if (!t.TestValueTypeVarIntDouble(true).Equals("3"))
         System.Environment.Exit(-1);
-      // "7,9" expects a comma as decimal separator, so this passes only under a culture that
-      // formats decimals that way.
-      if (!t.TestValueTypeVarIntDouble(false).Equals("7,9"))
+      // The value is formatted with the invariant culture, so the separator is a dot on any
+      // machine.
+      if (!t.TestValueTypeVarIntDouble(false).Equals("7.9"))
         System.Environment.Exit(-1);
     }
   }

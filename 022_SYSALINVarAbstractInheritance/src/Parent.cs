@@ -5,6 +5,11 @@ namespace SYSALIN.Var.AbstractInheritance
         private int num;
         private object attribute;
 
+        public Parent(int num)
+        {
+            this.num = num;
+        }
+
         public int getX()
         {
             return num;

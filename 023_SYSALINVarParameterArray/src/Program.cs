@@ -25,5 +25,14 @@ namespace SYSALIN.VarParameterArray
 		{
 			((Array)source).SetValue(value, index);
 		}
+
+		public static void Main()
+		{
+			Object[] elements = new Object[2];
+			SetElement(elements, new Dummy(), 0);
+			SetElement(elements, 3, 1);
+			Console.WriteLine(GetElement(elements, 0));
+			Console.WriteLine(GetElement(elements, 1));
+		}
 	}
 }
