@@ -8,4 +8,8 @@ internal class ParamLocal {
     public static double Write(double d) {
         return d;
     }
+    static void Main() {
+        System.Console.WriteLine(Write("Hello"));
+        System.Console.WriteLine(Write(3));
+    }
 }

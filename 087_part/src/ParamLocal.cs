@@ -22,4 +22,10 @@ internal class ParamLocal
 
     return d;
   }
+
+  static void Main ()
+  {
+    System.Console.WriteLine(varios(5, true));
+    System.Console.WriteLine(varios(5, false));
+  }
 }

@@ -1,0 +1,14 @@
+namespace IfStat
+{
+    partial class IfStat
+    {
+        public string If(bool condition)
+        {
+            if (condition)
+            {
+                return "True";
+            }
+            return "False";
+        }
+    }
+}
