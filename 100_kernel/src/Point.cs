@@ -1,6 +1,10 @@
 namespace kernel {
 public class Point {
  private object x, y;
+ public Point(object x, object y){
+ this.x = x;
+ this.y = y;
+ }
  public override string ToString(){
  System.String retValue;
  // The empty Type array selects the parameterless ToString overload; a null coordinate throws

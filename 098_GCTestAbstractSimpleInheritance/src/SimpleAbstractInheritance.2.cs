@@ -1,0 +1,10 @@
+namespace GC.TestAbstract.SimpleInheritance
+{
+    abstract partial class Figure
+    {
+        protected Figure(int sides)
+        {
+            this.sides = sides;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Test
+{
+    partial class VarSimpleTest
+    {
+        void Check(int expected)
+        {
+            if ((int)GetAttribute() != expected)
+                System.Environment.Exit(-1);
+        }
+    }
+}
