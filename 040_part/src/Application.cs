@@ -9,7 +9,7 @@ public class Application {
             Iterations config;
             config = new Iterations();
             benchmark = new ArithmethicBenchmark(config.GetIterationsForHundredPossibleTypes());
-            CobraImp.PrintLine(CobraImp._printStringMaker.MakeString(benchmark.Run()));
+            CobraImp.PrintLine(CobraImp._printStringMaker.MakeString(benchmark.run()));
         } catch {
             CobraCore.PrintDebuggingTips();
             // The bare throw rethrows the original exception with its stack trace, so tips print

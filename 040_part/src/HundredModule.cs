@@ -5,7 +5,7 @@ public sealed class HundredModule {
         Iterations iter = null;
         iter = new Iterations();
         // The benchmark gets its repetition count from Iterations.
-        test = new ArithmethicBenchmark(iter.getIterationsHundred());
+        test = new ArithmethicBenchmark(iter.GetIterationsForHundredPossibleTypes());
         System.Console.WriteLine(test.run());
     }
     /// <summary>

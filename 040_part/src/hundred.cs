@@ -19,6 +19,21 @@ internal class ArithmethicBenchmark : BenchMark {
 		// repeatable.
 		random = new System.Random ();
 	}
+	/// <summary>
+	/// Picks one of the hundred Derived classes at random, times 1000 calls of m() on it and adds
+	/// the microseconds to microSeconds.
+	/// </summary>
+	public override object runOneIteration () {
+		Interface obj = (Interface) System.Activator.CreateInstance (System.Type.GetType ("Derived" + random.Next (100)));
+		Cronometro cronometro = new Cronometro ();
+		object value = null;
+		cronometro.start ();
+		for (int i = 0; i < 1000; i++)
+			value = obj.m ();
+		cronometro.stop ();
+		microSeconds += cronometro.getMicroSeconds ();
+		return value;
+	}
 }
 internal partial class BenchMark {
 	private int iterations;

@@ -1,10 +1,9 @@
 using System;
-using explicitimplicit;
 
 public sealed class ExplicitModule
 {
     /// <summary>
-    /// Only entry point logic; the iteration count comes from Iterations.getIterationsExplicit, not
+    /// Only entry point logic; the iteration count comes from Iterations.GetIterationsForExplicitTypes, not
     /// from the command line.
     /// </summary>
     public static void main()
@@ -12,7 +11,7 @@ public sealed class ExplicitModule
         ArithmethicBenchmark ab = null;
         Iterations it = null;
         it = new Iterations();
-        ab = new ArithmethicBenchmark(it.getIterationsExplicit());
+        ab = new ArithmethicBenchmark(it.GetIterationsForExplicitTypes());
         Console.WriteLine(ab.run());
     }
 

@@ -14,7 +14,7 @@ public class Application {
 				benchmark = new ArithmethicBenchmark(iters.GetIterationsForTenPossibleTypes());;
 				// The benchmark runs only after every built-in test has passed, since a failing
 				// test throws into the catch.
-				CobraImp.PrintLine(CobraImp._printStringMaker.MakeString(benchmark.Run()));;
+				CobraImp.PrintLine(CobraImp._printStringMaker.MakeString(benchmark.run()));;
 			}
 		} catch {
 			CobraCore.PrintDebuggingTips();

@@ -11,4 +11,20 @@ internal class ArithmethicBenchmark : BenchMark {
     public ArithmethicBenchmark(int iterations) : base(iterations)
     {
     }
+
+    /// <summary>
+    /// Picks one of the ten Derived classes at random, times 1000 calls of m() on it and adds the
+    /// microseconds to microSeconds.
+    /// </summary>
+    public override object runOneIteration() {
+        Interface obj = (Interface)System.Activator.CreateInstance(System.Type.GetType("Derived" + random.Next(10)));
+        Cronometro cronometro = new Cronometro();
+        object value = null;
+        cronometro.start();
+        for (int i = 0; i < 1000; i++)
+            value = obj.m();
+        cronometro.stop();
+        microSeconds += cronometro.getMicroSeconds();
+        return value;
+    }
 }

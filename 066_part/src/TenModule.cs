@@ -1,5 +1,3 @@
-using benchmark;
-using iterations;
 using System;
 
 public static class TenModule
@@ -10,7 +8,7 @@ public static class TenModule
 		Iterations its = null;
 		its = new Iterations();
 		// Iteration count comes from Iterations, not from argv.
-		ari = new ArithmethicBenchmark(its.getIterationsTen());
+		ari = new ArithmethicBenchmark(its.GetIterationsForTenPossibleTypes());
 		Console.WriteLine(ari.run());
 	}
 

@@ -24,7 +24,7 @@ public class Application
             benchmark = new ArithmethicBenchmark(iterations.GetIterationsForFiftyPossibleTypes());
 
             // Print the result
-            CobraImp.PrintLine(CobraImp._printStringMaker.MakeString(benchmark.Run()));
+            CobraImp.PrintLine(CobraImp._printStringMaker.MakeString(benchmark.run()));
         }
         catch
         {

@@ -6,7 +6,7 @@ public sealed class FiftyModule
         global::ArithmethicBenchmark arithmeticBenchmark = null;
         global::Iterations iterations = null;
         iterations = new global::Iterations();
-        arithmeticBenchmark = new global::ArithmethicBenchmark(iterations.getIterationsFifty());
+        arithmeticBenchmark = new global::ArithmethicBenchmark(iterations.GetIterationsForFiftyPossibleTypes());
         global::System.Console.WriteLine(arithmeticBenchmark.run());
     }
 

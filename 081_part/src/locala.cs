@@ -73,6 +73,22 @@ class ArithmethicBenchmark : BenchMark {
     static ArithmethicBenchmark() {
 	random = new Random();
     }
+
+    /// <summary>
+    /// Picks one of the fifty Derived classes at random, times 1000 calls of m() on it and adds the
+    /// microseconds to microSeconds.
+    /// </summary>
+    public override object runOneIteration() {
+	Interface obj = (Interface)Activator.CreateInstance(Type.GetType("Derived" + random.Next(50)));
+	Cronometro cronometro = new Cronometro();
+	object value = null;
+	cronometro.start();
+	for (int i = 0; i < 1000; i++)
+	    value = obj.m();
+	cronometro.stop();
+	microSeconds += cronometro.getMicroSeconds();
+	return value;
+    }
     
 }
 class Derived49 : Interface { 

@@ -8,7 +8,7 @@ public sealed class No_inferenceModule
         iterations = new Iterations();
         // The iteration count comes from the no-inference setting, so this run measures the
         // variant without type inference.
-        benchmark = new ArithmethicBenchmark(iterations.getIterationsNoInference());
+        benchmark = new ArithmethicBenchmark(iterations.GetIterationsForNoPossibleType());
         System.Console.WriteLine(benchmark.run());
     }
 

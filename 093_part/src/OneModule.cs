@@ -3,7 +3,7 @@ public sealed class OneModule {
 		ArithmethicBenchmark arithmethicBenchmark = default(ArithmethicBenchmark);
 		Iterations iterations = default(Iterations);
 		iterations = new Iterations();
-		arithmethicBenchmark = new ArithmethicBenchmark(iterations.getIterationsOne());
+		arithmethicBenchmark = new ArithmethicBenchmark(iterations.GetIterationsForOnePossibleType());
 		global::System.Console.WriteLine(arithmethicBenchmark.run());
 	}
 	/// <summary>

@@ -17,7 +17,7 @@ public class Application
       // Takes the one-possible-type count (100); the explicit-types scenario would use 10000 and
       // the no-type scenario 1.
       a = new ArithmethicBenchmark(b.GetIterationsForOnePossibleType());
-      CobraImp.PrintLine((CobraImp._printStringMaker.MakeString((a.Run()))));
+      CobraImp.PrintLine((CobraImp._printStringMaker.MakeString((a.run()))));
     }
     catch
     {

@@ -17,4 +17,23 @@ class ArithmethicBenchmark : BenchMark
 		base(iterations)
 	{
 	}
+
+	/// <summary>
+	/// Picks one of the five Derived classes at random, times 1000 calls of m() on it and adds the
+	/// microseconds to microSeconds.
+	/// </summary>
+	public override object runOneIteration()
+	{
+		Interface obj = (Interface)Activator.CreateInstance(Type.GetType("Derived" + random.Next(5)));
+		Cronometro cronometro = new Cronometro();
+		object value = null;
+		cronometro.start();
+		for (int i = 0; i < 1000; i++)
+		{
+			value = obj.m();
+		}
+		cronometro.stop();
+		microSeconds += cronometro.getMicroSeconds();
+		return value;
+	}
 }

@@ -8,8 +8,8 @@ public sealed class FiveModule
         ArithmethicBenchmark benchmark = null;
         Iterations iterations = null;
         iterations = new Iterations();
-        // The benchmark only receives the count returned by getIterationsFive.
-        benchmark = new ArithmethicBenchmark(iterations.getIterationsFive());
+        // The benchmark only receives the count returned by GetIterationsForFivePossibleTypes.
+        benchmark = new ArithmethicBenchmark(iterations.GetIterationsForFivePossibleTypes());
         System.Console.WriteLine(benchmark.run());
     }
 
