@@ -31,14 +31,12 @@ namespace UnaryStats
 
         public string DoStat(int n)
         {
-            int sum = 0;
-            int i = 0;
+            int end = n * 3;
             do
             {
-                sum += n;
-                i++;
-            } while (i < 3);
-            return sum.ToString();
+                n++;
+            } while (n < end);
+            return n.ToString();
         }
 
         public string SwitchStat(int n)
