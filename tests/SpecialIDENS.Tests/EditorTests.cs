@@ -155,11 +155,25 @@ public class EditorTests
     [InlineData("var count;", "var", CSApplicationLex.TokenType.Var)]
     [InlineData("// A sample\n", " A sample", CSApplicationLex.TokenType.Comment)]
     [InlineData("\"hello\";", "hello", CSApplicationLex.TokenType.StringLiteral)]
+    [InlineData("/* open", " open", CSApplicationLex.TokenType.Comment)]
+    [InlineData("'", "", CSApplicationLex.TokenType.CharLiteral)]
     public void TheLexerTellsTheTokenTypes(string text, string token, CSApplicationLex.TokenType type)
     {
         CSApplicationLex lex = new CSApplicationLex(text);
 
         Assert.Equal(token, lex.getNextToken());
         Assert.Equal(type, lex.CurrentTokenType);
+    }
+
+    [Theory]
+    [InlineData("count", 4, "count")]
+    [InlineData("  count", 1, "")]
+    public void ReadingBackwardStopsBeforeTheFirstCharacter(string text, int start, string token)
+    {
+        CSApplicationLex lex = new CSApplicationLex(text);
+        lex.Position = start;
+
+        Assert.Equal(token, lex.getNextToken(CSApplicationLex.Backward));
+        Assert.Equal(-1, lex.Position);
     }
 }

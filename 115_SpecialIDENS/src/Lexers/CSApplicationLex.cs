@@ -201,14 +201,14 @@ namespace Lexers
             // The bound is strict, so a "//" occupying the last two characters is not seen as a
             // comment and falls through to the word scan. The "//" test always looks forward from
             // pos, whatever the direction.
-            if (pos < text.Length - EtqCommentOneLine.Length && text.Substring(pos, EtqCommentOneLine.Length) == EtqCommentOneLine)
+            if (pos >= 0 && pos < text.Length - EtqCommentOneLine.Length && text.Substring(pos, EtqCommentOneLine.Length) == EtqCommentOneLine)
             {
                 token = EtqCommentOneLine;
                 pos = pos + (advance * EtqCommentOneLine.Length);
             }
             else
             {
-                if (pos < text.Length - EtqCommentBlock.Length && text.Substring(pos, EtqCommentBlock.Length) == EtqCommentBlock)
+                if (pos >= 0 && pos < text.Length - EtqCommentBlock.Length && text.Substring(pos, EtqCommentBlock.Length) == EtqCommentBlock)
                 {
                     token = EtqCommentBlock;
                     pos = pos + (advance * EtqCommentBlock.Length);
@@ -216,7 +216,7 @@ namespace Lexers
                 else
                 {
                     token = "";
-                    while (pos < text.Length && Spaces.IndexOf(ch = text[pos]) == -1)
+                    while (pos >= 0 && pos < text.Length && Spaces.IndexOf(ch = text[pos]) == -1)
                     {
                         if (advance == Forward)
                         {
@@ -296,8 +296,9 @@ namespace Lexers
         {
             string token = "";
             // Takes exactly one character after the opening quote and skips one more as the
-            // closing quote, so an escape such as '\n' yields just the backslash.
-            token += text[pos++];
+            // closing quote, so an escape such as '\n' yields just the backslash. A quote that ends
+            // the text yields an empty literal.
+            if (pos < text.Length) token += text[pos++];
             if (pos < text.Length) pos++;
             return token;
         }
@@ -353,11 +354,12 @@ namespace Lexers
             else
                 if (token == EtqCommentBlock)
                 {
-                    while (text.Substring(pos, EtqCommentBlockClose.Length) != EtqCommentBlockClose)
+                    // A comment left open runs to the end of the text.
+                    while (pos < text.Length && string.CompareOrdinal(text, pos, EtqCommentBlockClose, 0, EtqCommentBlockClose.Length) != 0)
                     {
                         comment += text[pos++];
                     }
-                    pos += EtqCommentBlockClose.Length;
+                    pos = Math.Min(pos + EtqCommentBlockClose.Length, text.Length);
                 }
 
             return comment;
@@ -370,9 +372,8 @@ namespace Lexers
 
         public static void skipSpaces(string text, ref int pos, int advance)
         {
-            // Backward skipping can leave pos at -1 when only spaces precede it, and a later
-            // text[pos] would then throw.
-            while (pos < text.Length && Spaces.IndexOf(text[pos]) > -1)
+            // Backward skipping stops at -1 when only spaces precede it; nothing is read there.
+            while (pos >= 0 && pos < text.Length && Spaces.IndexOf(text[pos]) > -1)
             {
                 pos = pos + advance;
             }
