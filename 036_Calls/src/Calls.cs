@@ -39,6 +39,7 @@ internal class Calls
 
         TextWriter x = new StreamWriter("pp.txt");
         x.WriteLine("Hello world");
+        x.Close();
 
         // Closing the synchronized wrapper also closes and flushes the wrapped writer, so "Bye" is
         // on disk before Method opens pp2.txt for reading.

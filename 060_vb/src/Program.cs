@@ -42,7 +42,7 @@ Class BenchMark
 
     Public Function run() As Integer
         Dim self As BenchMark = Me
-        For i As Integer = 0 To iterations
+        For i As Integer = 0 To iterations - 1
             self.runOneIteration()
         Next i
         Return Me.MicroSeconds
