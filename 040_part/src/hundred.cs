@@ -24,15 +24,7 @@ internal class ArithmethicBenchmark : BenchMark {
 	/// the microseconds to microSeconds.
 	/// </summary>
 	public override object runOneIteration () {
-		Interface obj = (Interface) System.Activator.CreateInstance (System.Type.GetType ("Derived" + random.Next (100)));
-		Cronometro cronometro = new Cronometro ();
-		object value = null;
-		cronometro.start ();
-		for (int i = 0; i < 1000; i++)
-			value = obj.m ();
-		cronometro.stop ();
-		microSeconds += cronometro.getMicroSeconds ();
-		return value;
+		return timeCalls ((Interface) System.Activator.CreateInstance (System.Type.GetType ("Derived" + random.Next (100))));
 	}
 }
 internal partial class BenchMark {

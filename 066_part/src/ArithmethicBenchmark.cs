@@ -17,14 +17,6 @@ internal class ArithmethicBenchmark : BenchMark {
     /// microseconds to microSeconds.
     /// </summary>
     public override object runOneIteration() {
-        Interface obj = (Interface)System.Activator.CreateInstance(System.Type.GetType("Derived" + random.Next(10)));
-        Cronometro cronometro = new Cronometro();
-        object value = null;
-        cronometro.start();
-        for (int i = 0; i < 1000; i++)
-            value = obj.m();
-        cronometro.stop();
-        microSeconds += cronometro.getMicroSeconds();
-        return value;
+        return timeCalls((Interface)System.Activator.CreateInstance(System.Type.GetType("Derived" + random.Next(10))));
     }
 }

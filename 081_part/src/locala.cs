@@ -79,15 +79,7 @@ class ArithmethicBenchmark : BenchMark {
     /// microseconds to microSeconds.
     /// </summary>
     public override object runOneIteration() {
-	Interface obj = (Interface)Activator.CreateInstance(Type.GetType("Derived" + random.Next(50)));
-	Cronometro cronometro = new Cronometro();
-	object value = null;
-	cronometro.start();
-	for (int i = 0; i < 1000; i++)
-	    value = obj.m();
-	cronometro.stop();
-	microSeconds += cronometro.getMicroSeconds();
-	return value;
+	return timeCalls((Interface)Activator.CreateInstance(Type.GetType("Derived" + random.Next(50))));
     }
     
 }

@@ -24,16 +24,6 @@ class ArithmethicBenchmark : BenchMark
 	/// </summary>
 	public override object runOneIteration()
 	{
-		Interface obj = (Interface)Activator.CreateInstance(Type.GetType("Derived" + random.Next(5)));
-		Cronometro cronometro = new Cronometro();
-		object value = null;
-		cronometro.start();
-		for (int i = 0; i < 1000; i++)
-		{
-			value = obj.m();
-		}
-		cronometro.stop();
-		microSeconds += cronometro.getMicroSeconds();
-		return value;
+		return timeCalls((Interface)Activator.CreateInstance(Type.GetType("Derived" + random.Next(5))));
 	}
 }
