@@ -86,7 +86,7 @@ End Class
         /// Writes n VB classes, each overriding MyInterface.m, so the benchmark can pick among
         /// distinct override targets.
         /// </summary>
-        static String buildDeviredClasses(int n) {
+        static String buildDerivedClasses(int n) {
             var aux = new System.Text.StringBuilder();
             for (int i = 0; i < n; i++) {
                 aux.Append($"class Derived{i} \n Inherits MyInterface \n");
@@ -145,7 +145,7 @@ End Class
             // dispatch chain must reference only indices below 100; n above 100 makes the output
             // name classes it never defines. Pieces are concatenated in this order because the run
             // method closes ArithmethicBenchmark, which program1 leaves open.
-            var program = program1 + buildRunIterationMethod(n) +  program2 + buildDeviredClasses(100);
+            var program = program1 + buildRunIterationMethod(n) +  program2 + buildDerivedClasses(100);
             // StreamWriter overwrites an existing file at this path.
             var sw = new System.IO.StreamWriter(args[1]);
             sw.WriteLine(program);

@@ -31,9 +31,9 @@ namespace DynVarManager
 
         public DynVars addBlock()
         {
-            DynVars BM = new DynVars();
-            blocks.Add(BM);
-            return BM;
+            DynVars block = new DynVars();
+            blocks.Add(block);
+            return block;
         }
 
         public bool addDynVar(string s)

@@ -135,7 +135,7 @@ namespace Lexers
 
         public void skipSp()
         {
-            skipSp(1);
+            skipSp(Forward);
         }
 
         /// <summary>
