@@ -32,7 +32,6 @@ class Arrays
             }
             i = (j + 1);
             j = i;
-            _ = (j - 1);
         }
         var kk = number.Length;
         int point2 = 2;
@@ -47,7 +46,6 @@ class Arrays
             var e = (result + 1);
             b = e;
             a = b;
-            _ = (e - 1);
         }
         else
         {

@@ -16,13 +16,13 @@ namespace TreeModsParser
 			int e = d;
 			b = g + e;
 			if (b != 6)
-				System.Environment.Exit(unchecked(-1));
+				System.Environment.Exit(-1);
 
 			int i = b;
 			int f = d;
 			a = i + f;
 			if (a != 8)
-				System.Environment.Exit(unchecked(-1));
+				System.Environment.Exit(-1);
 		}
 
 		public void Bitwise()
@@ -34,11 +34,11 @@ namespace TreeModsParser
 			// 29 already has every bit of 12 set, so the OR leaves 29.
 			b = c | d;
 			if (b != 29)
-				System.Environment.Exit(unchecked(-1));
+				System.Environment.Exit(-1);
 
 			a = b & d;
 			if (a != 12)
-				System.Environment.Exit(unchecked(-1));
+				System.Environment.Exit(-1);
 		}
 
 		public void IncrementDecrement()
@@ -53,12 +53,12 @@ namespace TreeModsParser
 			int g = 1;
 			// m is 31 here, so m - 1 gives back 30.
 			if (m - g != 30)
-				System.Environment.Exit(unchecked(-1));
+				System.Environment.Exit(-1);
 
 			int n = d;
 			int h = 1;
 			if ((c = n + h) != 32)
-				System.Environment.Exit(unchecked(-1));
+				System.Environment.Exit(-1);
 
 			int p = c;
 			int i = 1;
@@ -66,13 +66,13 @@ namespace TreeModsParser
 			b = q;
 			int j = 1;
 			if (q + j != 32)
-				System.Environment.Exit(unchecked(-1));
+				System.Environment.Exit(-1);
 
 			int r = b;
 			int k = 1;
 			// b holds 31, so r - 1 is 30.
 			if ((a = r - k) != 30)
-				System.Environment.Exit(unchecked(-1));
+				System.Environment.Exit(-1);
 		}
 
 		static void Main()

@@ -6,11 +6,11 @@ public partial class VarsBoxUnbox
 		ClassAttribute a = new ClassAttribute();
 		a.setAttribute('c');
 		if ((char)a.getAttribute() != 'c') {
-			System.Environment.Exit((-1));
+			System.Environment.Exit(-1);
 		}
 		a.setAttribute(3.3);
 		if ((double)a.getAttribute() != 3.3) {
-			System.Environment.Exit((-1));
+			System.Environment.Exit(-1);
 		}
 	}
 
@@ -19,11 +19,11 @@ public partial class VarsBoxUnbox
 		ClassAttribute a = new ClassAttribute();
 		a.setAttribute("Hello");
 		if (!((string)a.getAttribute()).Equals("Hello")) {
-			System.Environment.Exit((-1));
+			System.Environment.Exit(-1);
 		}
 		a.setAttribute(a);
 		if ((ClassAttribute)a.getAttribute() != a) {
-			System.Environment.Exit((-1));
+			System.Environment.Exit(-1);
 		}
 	}
 
@@ -34,11 +34,11 @@ public partial class VarsBoxUnbox
 		int n = (int)a.getAttribute() + 1;
 		a.setAttribute(n);
 		if ((int)a.getAttribute() != 8) {
-			System.Environment.Exit((-1));
+			System.Environment.Exit(-1);
 		}
 		a.setAttribute(n == 8);
 		if (!(bool)a.getAttribute()) {
-			System.Environment.Exit((-1));
+			System.Environment.Exit(-1);
 		}
 	}
 }

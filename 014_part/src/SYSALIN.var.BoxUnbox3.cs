@@ -25,12 +25,12 @@ public partial class VarsBoxUnbox
 		// Unboxing must name the exact stored type; the boxed int 22 casts to int, while a cast to
 		// long would throw InvalidCastException.
 		if ((int)a.getAttribute() != 22) {
-			System.Environment.Exit((-1));
+			System.Environment.Exit(-1);
 		}
 		a.setAttribute(false);
 		// The holder now boxes false, so equality with true means a wrong read and exits.
 		if ((bool)a.getAttribute() == b) {
-			System.Environment.Exit((-1));
+			System.Environment.Exit(-1);
 		}
 	}
 

@@ -114,14 +114,14 @@ public class Run {
                             if (!(expected[@row][@column] == actual[@row][@column])) {
                                 // The first differing pair ends the process at once with exit code
                                 // -1, and no later pairs are checked.
-                                System.Environment.Exit(unchecked(-(1)));
+                                System.Environment.Exit(-1);
                             }
                             int @columnStep = 0;
                             {
                                 int @columnCurrent = @column;
                                 @columnStep = 1;
-                                int @columnSum = unchecked(@columnCurrent + @columnStep);
-                                // nextColumn is always set here before line 120 reads it, which
+                                int @columnSum = @columnCurrent + @columnStep;
+                                // nextColumn is always set here before the loop reads it, which
                                 // keeps the compiler's definite-assignment rule satisfied.
                                 nextColumn = @columnSum;
                             }
@@ -136,9 +136,9 @@ public class Run {
                     {
                         int @rowCurrent = @row;
                         @rowStep = 1;
-                        // The step is always 1 and row stays below expected.Length, so this
-                        // unchecked sum cannot wrap.
-                        int @rowSum = unchecked(@rowCurrent + @rowStep);
+                        // The step is always 1 and row stays below expected.Length, so this sum
+                        // cannot wrap.
+                        int @rowSum = @rowCurrent + @rowStep;
                         nextRow = @rowSum;
                     }
                 }

@@ -11,10 +11,10 @@ public class Application {
 				ArithmethicBenchmark benchmark = null;
 				Iterations iters = null;
 				iters = new Iterations();
-				benchmark = new ArithmethicBenchmark(iters.GetIterationsForTenPossibleTypes());;
+				benchmark = new ArithmethicBenchmark(iters.GetIterationsForTenPossibleTypes());
 				// The benchmark runs only after every built-in test has passed, since a failing
 				// test throws into the catch.
-				CobraImp.PrintLine(CobraImp._printStringMaker.MakeString(benchmark.run()));;
+				CobraImp.PrintLine(CobraImp._printStringMaker.MakeString(benchmark.run()));
 			}
 		} catch {
 			CobraCore.PrintDebuggingTips();

@@ -5,9 +5,9 @@ public class Run {
         a = b;
         int c;
         // A chained assignment stores -9 in both c and a[3].
-        a[3] = c = unchecked(-(9));
-        if (!(a[3] == unchecked(-(9)))) {
-            System.Environment.Exit(unchecked(-(1)));
+        a[3] = c = -9;
+        if (!(a[3] == -9)) {
+            System.Environment.Exit(-1);
         }
     }
 }

@@ -17,7 +17,7 @@ internal class Child : Parent
     // The empty type array selects the parameterless ToString overload, such as "3.6" rather than
     // a formatted one.
     System.Reflection.MethodInfo  toStringMethod  = valueType.GetMethod("ToString", new Type[]{}) != null ? valueType.GetMethod("ToString", new Type[]{}) : valueType.GetMethod("ToString");
-    System.Object text = (System.Object) toStringMethod.Invoke(v__0, new System.Object[]{});
+    System.Object text = toStringMethod.Invoke(v__0, new System.Object[]{});
     // Every branch builds the same prefix-plus-text message, so each value prints as "Child: "
     // followed by its text.
     if (text is Int32) {

@@ -8,11 +8,11 @@ class Test
   {
     Parent instance = new Child();
     instance.m("Hello");
-    instance.m((Object)3);
+    instance.m(3);
     // The decimal separator in the output follows the current culture.
-    instance.m((Object)3.6);
-    instance.m((Object)'a');
-    instance.m((Object)instance);
+    instance.m(3.6);
+    instance.m('a');
+    instance.m(instance);
   }
 }
 }

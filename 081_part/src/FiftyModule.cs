@@ -3,11 +3,11 @@ public sealed class FiftyModule
 {
     public static void main()
     {
-        global::ArithmethicBenchmark arithmeticBenchmark = null;
-        global::Iterations iterations = null;
-        iterations = new global::Iterations();
-        arithmeticBenchmark = new global::ArithmethicBenchmark(iterations.GetIterationsForFiftyPossibleTypes());
-        global::System.Console.WriteLine(arithmeticBenchmark.run());
+        ArithmethicBenchmark arithmeticBenchmark = null;
+        Iterations iterations = null;
+        iterations = new Iterations();
+        arithmeticBenchmark = new ArithmethicBenchmark(iterations.GetIterationsForFiftyPossibleTypes());
+        System.Console.WriteLine(arithmeticBenchmark.run());
     }
 
     /// <summary>

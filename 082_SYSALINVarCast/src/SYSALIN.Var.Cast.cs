@@ -26,7 +26,7 @@ namespace SYSALIN.Var.Cast
 		public static void Main()
 		{
 			Test.testImplicit();
-			global::System.Console.WriteLine("Successful!!");
+			System.Console.WriteLine("Successful!!");
 		}
 	}
 }

@@ -40,7 +40,7 @@ namespace ClassAccess
             // with -1.
             if (!streamReader.ReadLine().Equals(MyClass.ce.ToString()))
             {
-                Environment.Exit((-1));
+                Environment.Exit(-1);
             }
             
             streamReader.Close();

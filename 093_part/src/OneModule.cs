@@ -4,7 +4,7 @@ public sealed class OneModule {
 		Iterations iterations = default(Iterations);
 		iterations = new Iterations();
 		arithmethicBenchmark = new ArithmethicBenchmark(iterations.GetIterationsForOnePossibleType());
-		global::System.Console.WriteLine(arithmethicBenchmark.run());
+		System.Console.WriteLine(arithmethicBenchmark.run());
 	}
 	/// <summary>
 	/// Entry point required by the runtime; it only forwards to main, which holds the program
