@@ -87,7 +87,7 @@ public class ProgramsTests
     [InlineData("056_ArraySize", "")]
     [InlineData("057_Tests", "Child\nChild\n")]
     [InlineData("058_ArrayFor", "")]
-    [InlineData("059_SYSALINExplicitNamespaceAndStati", "\n\n")]
+    [InlineData("059_SYSALINExplicitNamespaceAndStatic", "\n\n")]
     [InlineData("061_SYSALINVarParametersAndReturn", "Successfull!!\n")]
     [InlineData("062_IfStat", "true\nfalse\nfalse\ntrue\n")]
     [InlineData("063_Operations", "4\n7\nFalse\nTrue\nTrue\n")]
