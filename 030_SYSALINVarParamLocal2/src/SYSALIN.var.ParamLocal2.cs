@@ -4,41 +4,41 @@ class ParamLocal
 {
     public static void varios(object param, bool cond1, bool cond2)
     {
-        object prmo;
+        object paramObject;
         // Null and any type other than int or double fall to default, which keeps param unchanged.
         switch (param)
         {
             case int j:
-                int pento = j;
-                prmo = pento;
+                int integer = j;
+                paramObject = integer;
                 break;
             case double d:
-                double punto = d;
-                prmo = punto;
+                double real = d;
+                paramObject = real;
                 break;
             default:
-                prmo = param;
+                paramObject = param;
                 break;
         }
-        object loco;
+        object localObject;
         // cond1 wins over cond2, so both calls with cond1 true yield 2.20.
         if (cond1)
         {
-            double doble = 2.20;
-            loco = doble;
+            double number = 2.20;
+            localObject = number;
 
         }
         else if (cond2)
         {
             string quoted_number = "1.5";
-            loco = quoted_number;
+            localObject = quoted_number;
         }
         else
         {
             int a_number = 5;
-            loco = a_number;
+            localObject = a_number;
         }
-        Console.WriteLine("Local: {0}, Param: {1}", loco, prmo);
+        Console.WriteLine("Local: {0}, Param: {1}", localObject, paramObject);
     }
 
     private static void Main()

@@ -1,12 +1,12 @@
 [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
 public sealed class HundredModule {
     public static void main() {
-        ArithmethicBenchmark test = null;
-        Iterations iter = null;
-        iter = new Iterations();
+        ArithmethicBenchmark benchmark = null;
+        Iterations iterations = null;
+        iterations = new Iterations();
         // The benchmark gets its repetition count from Iterations.
-        test = new ArithmethicBenchmark(iter.GetIterationsForHundredPossibleTypes());
-        System.Console.WriteLine(test.run());
+        benchmark = new ArithmethicBenchmark(iterations.GetIterationsForHundredPossibleTypes());
+        System.Console.WriteLine(benchmark.run());
     }
     /// <summary>
     /// The process entry point only forwards to main; command-line arguments are accepted but never

@@ -51,22 +51,22 @@ namespace TestIf0
         static void Main(String[] args)
         {
             TestIf0 x = new TestIf0();
-            bool truee = true;
-            bool falsee = false;
+            bool trueValue = true;
+            bool falseValue = false;
             // Equals is ordinal and case-sensitive, so the texts must match exactly.
-            if (!x.If(truee).Equals("True"))
+            if (!x.If(trueValue).Equals("True"))
             {
                 Environment.Exit(-1);
             }
-            if (!x.If2(truee).Equals("False"))
+            if (!x.If2(trueValue).Equals("False"))
             {
                 Environment.Exit(-1);
             }
-            if (!x.If(falsee).Equals("False"))
+            if (!x.If(falseValue).Equals("False"))
             {
                 Environment.Exit(-1);
             }
-            if (!x.If2(falsee).Equals("True"))
+            if (!x.If2(falseValue).Equals("True"))
             {
                 Environment.Exit(-1);
             }

@@ -8,11 +8,11 @@ public sealed class ExplicitModule
     /// </summary>
     public static void main()
     {
-        ArithmethicBenchmark ab = null;
-        Iterations it = null;
-        it = new Iterations();
-        ab = new ArithmethicBenchmark(it.GetIterationsForExplicitTypes());
-        Console.WriteLine(ab.run());
+        ArithmethicBenchmark benchmark = null;
+        Iterations iterations = null;
+        iterations = new Iterations();
+        benchmark = new ArithmethicBenchmark(iterations.GetIterationsForExplicitTypes());
+        Console.WriteLine(benchmark.run());
     }
 
     /// <summary>

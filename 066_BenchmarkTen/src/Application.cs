@@ -9,9 +9,9 @@ public class Application {
 			CobraCore.RunAllTests();
 			{
 				ArithmethicBenchmark benchmark = null;
-				Iterations iters = null;
-				iters = new Iterations();
-				benchmark = new ArithmethicBenchmark(iters.GetIterationsForTenPossibleTypes());
+				Iterations iterations = null;
+				iterations = new Iterations();
+				benchmark = new ArithmethicBenchmark(iterations.GetIterationsForTenPossibleTypes());
 				// The benchmark runs only after every built-in test has passed, since a failing
 				// test throws into the catch.
 				CobraImp.PrintLine(CobraImp._printStringMaker.MakeString(benchmark.run()));

@@ -4,12 +4,12 @@ public static class TenModule
 {
 	public static void main()
 	{
-		ArithmethicBenchmark ari = null;
-		Iterations its = null;
-		its = new Iterations();
+		ArithmethicBenchmark benchmark = null;
+		Iterations iterations = null;
+		iterations = new Iterations();
 		// Iteration count comes from Iterations, not from argv.
-		ari = new ArithmethicBenchmark(its.GetIterationsForTenPossibleTypes());
-		Console.WriteLine(ari.run());
+		benchmark = new ArithmethicBenchmark(iterations.GetIterationsForTenPossibleTypes());
+		Console.WriteLine(benchmark.run());
 	}
 
 	/// <summary>

@@ -11,13 +11,13 @@ public class Application
       // Built-in self-tests run before the benchmark, so a failing test throws before any timing
       // starts and goes to the debugging-tips path.
       CobraCore.RunAllTests();
-      ArithmethicBenchmark a = null;
-      Iterations b = null;
-      b = new Iterations();
+      ArithmethicBenchmark benchmark = null;
+      Iterations iterations = null;
+      iterations = new Iterations();
       // Takes the one-possible-type count (100); the explicit-types scenario would use 10000 and
       // the no-type scenario 1.
-      a = new ArithmethicBenchmark(b.GetIterationsForOnePossibleType());
-      CobraImp.PrintLine((CobraImp._printStringMaker.MakeString((a.run()))));
+      benchmark = new ArithmethicBenchmark(iterations.GetIterationsForOnePossibleType());
+      CobraImp.PrintLine(CobraImp._printStringMaker.MakeString(benchmark.run()));
     }
     catch
     {

@@ -16,7 +16,7 @@ public class Application {
             Iterations iterations = null;
             iterations = new Iterations();
             benchmark = new ArithmethicBenchmark(iterations.GetIterationsForFivePossibleTypes());
-            CobraImp.PrintLine((CobraImp._printStringMaker.MakeString(benchmark.run())));
+            CobraImp.PrintLine(CobraImp._printStringMaker.MakeString(benchmark.run()));
         } catch {
             // Printed only when an exception escapes; the bare throw then rethrows it with its
             // original stack trace.
